@@ -7,7 +7,7 @@ using Xunit;
 namespace belleTec
 {
     /// <summary>
-    /// A minimal screen, derived as a program's would be, that hands the addStaticText forms to the tests.
+    /// A screen as a program derives it, with addStaticText open to the tests.
     /// </summary>
     class testScreen : obvitecForm
     {
